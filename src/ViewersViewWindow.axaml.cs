@@ -1,3 +1,4 @@
+using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Input;
 using Talrivia.RemoteControl.Desktop.Shared;
@@ -21,11 +22,11 @@ public partial class ViewersViewWindow : Window
         // below takes effect.
         WindowStartupLocation = WindowStartupLocation.Manual;
 
-        Position = new Avalonia.PixelPoint(1000,300);
+        Position = new PixelPoint(1000, 300);
         IsVisible = true;
-        CornerRadius = new Avalonia.CornerRadius(50, 50, 50, 50);
+        CornerRadius = new CornerRadius(50, 50, 50, 50);
 
-        if (!Avalonia.Controls.Design.IsDesignMode)
+        if (!Design.IsDesignMode)
         {
             DataContext = StaticServiceProvider.Instance?.GetService<IMainViewViewModel>();
         }
